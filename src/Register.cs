@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using System.Net;  //Dns, IPAddress相关服务
+using System.Net.NetworkInformation;
+using System.Management;
+using dBidding.Properties;
+using System.Configuration;
+using dBidding;
+namespace dBidding
+{
+    public partial class Register : Form
+    {
+        //用于表示注册是否
+        public static bool bRegister = false;
+        //用于表示试用是否
+        public static bool bTry = false;
+        public Register()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Only an exact match between the saved code and the code recomputed from this machine's
+        /// adapters sets bRegister; a mismatch leaves its current value.
+        /// </summary>
+        private void Register_Load(object sender, EventArgs e)
+        {
+            AppSettings appsetting = new AppSettings();
+            RegInfo regInfo = new RegInfo();
+            // "Not Register" is the setting's default, so it means no code has been saved yet.
+            if (appsetting.RegInfo == "Not Register")
+            {
+                bRegister = false;
+            }
+            else
+            {
+                if (appsetting.RegInfo == regInfo.GetRegID())
+                {
+                    bRegister = true;
+                }
+            }
+            //显示产品ID
+            boxProductID.Text = regInfo.GetProductID();
+        }
+
+        //验证注册信息
+        public bool VerifyRegInfo()
+        {
+            return bRegister;
+        }
+
+        //注册
+        private void btnRegister_Click(object sender, EventArgs e)
+        {
+            // Both buttons have DialogResult OK, so the dialog closes after this handler whatever
+            // the result. Callers read VerifyRegInfo. A blank entry trims to empty and yields -1.
+            RegInfo reginfo = new RegInfo(boxRegisterID.Text.Trim());
+            int iResult = reginfo.ParseRegInfo();
+            switch (iResult)
+            {
+                case -1:
+                    MessageBox.Show("\r\n注册码不能为空！\r\n", "提示");
+                    bRegister = false;
+                    break;
+                case -2:
+                    MessageBox.Show("\r\n注册码不对，请重新输入！\r\n", "提示");
+                    bRegister = false;
+                    break;
+                case 0:
+                    // ParseRegInfo has already saved the code, so the next Load finds it.
+                    bRegister = true;
+                    break;
+            }
+        }
+
+        //试用
+        private void btnTry_Click(object sender, EventArgs e)
+        {
+            // Nothing is saved, so a later Load still sees "Not Register".
+            bRegister = true;
+            bTry = true;
+        }
+    }
+
+    class URLTrackingZ
+    {
+        public List<string> urlTrackingZ;
+
+        public URLTrackingZ()
+        {
+            this.urlTrackingZ = new List<string>();
+
+            // i is incremented both here and in the body, so only pages 1, 3, 5, 7 and 9 are
+            // added: five URLs.
+            for (int i = 0; i < 10; i++)
+            {
+                this.urlTrackingZ.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", ++i));
+
+            }
+
+        }
+    }
+
+    class URLTrackingI
+    {
+        public List<string> urlTrackingI;
+        public URLTrackingI()
+        {
+            this.urlTrackingI = new List<string>();
+
+            // i advances three times in the body and once in the header. The first pattern gets
+            // pages 1, 5 and 9, the second 2, 6 and 10, and the third 3, 7 and 11: nine URLs
+            // before the six fixed ones.
+            for (int i = 0; i < 5; i++)
+            {
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",++i));
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",++i));
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", ++i));
+            }
+
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=3");
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=60");
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=4");
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=63");
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=61");
+            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=49");
+        }
+    }
+
+    //软件注册信息
+    public class AppSettings : ApplicationSettingsBase
+    {
+        // 配置软件的注册信息
+        //默认值为Not Register
+        [UserScopedSetting()]
+        [DefaultSettingValue("Not Register")]
+        public string RegInfo
+        {
+            // User-scoped, so each Windows user keeps a separate saved code.
+            get { return ((string)(this["RegInfo"])); }
+            set { this["RegInfo"] = value; }
+        }
+    }
+}
