@@ -2,13 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Collections.Generic;
-using dBidding.Bean;
 using System.Diagnostics;
 using dBidding.Properties;
 using mshtml;
-using dBidding.Extend;
-using dBidding.Global;
-using dBidding.Ui;
 
 namespace dBidding
 {
