@@ -2261,6 +2261,8 @@ namespace dBidding
 
         private void buttonMoreInformation_Click(object sender, EventArgs e)
         {
+            TrackingWebForm TrackingForm = new TrackingWebForm();
+            TrackingForm.ShowDialog();
         }
 
         /// <summary>

@@ -160,6 +160,18 @@ namespace dBidding.Tests
         }
 
         [Fact]
+        public void MoreInformationOpensTheTrackerThatAddsAPanePerTick()
+        {
+            using (var form = new BiddingFormer())
+            {
+                List<Form> shown = Modal.Run(() => Private.Call(form, "buttonMoreInformation_Click", form, EventArgs.Empty));
+                var tracker = Assert.IsType<TrackingWebForm>(Assert.Single(shown));
+                Assert.Equal("招标实时跟踪器", tracker.Text);
+                Assert.NotEmpty(Private.Get<Panel>(tracker, "TrackingContainerPanel").Controls);
+            }
+        }
+
+        [Fact]
         public void CancellingTheExitQuestionKeepsTheWindowOpen()
         {
             using (var form = new BiddingFormer())
