@@ -13,20 +13,27 @@ using System.Text;
 using System.Threading;
 using System.Web;
 
+class Notice
+{
+    public int Number;
+    public DateTime Date;
+    public string Title;
+}
+
 class WebStandIn
 {
     const int PageSize = 3;
-    static List<KeyValuePair<DateTime, string>> notices;
+    static List<Notice> notices;
 
     static void Main(string[] args)
     {
         int port = int.Parse(args[0]);
         string file = args.Length > 1 ? args[1] : Environment.GetEnvironmentVariable("DBIDDING_NOTICES");
-        // One notice a line: yyyy-MM-dd, a tab, the title.
+        // One notice a line: yyyy-MM-dd, a tab, the title. Its number is its place in the file.
         notices = File.ReadAllLines(file, Encoding.UTF8)
             .Select(line => line.Split('\t'))
             .Where(parts => parts.Length == 2)
-            .Select(parts => new KeyValuePair<DateTime, string>(DateTime.ParseExact(parts[0], "yyyy-MM-dd", null), parts[1].Trim()))
+            .Select((parts, i) => new Notice { Number = i + 1, Date = DateTime.ParseExact(parts[0], "yyyy-MM-dd", null), Title = parts[1].Trim() })
             .ToList();
         var listener = new TcpListener(IPAddress.Loopback, port);
         listener.Start();
@@ -85,22 +92,22 @@ class WebStandIn
                 return "<html><body><p>未注册版本</p><a href=\"http://www.vendor.example/buy.html\">未注册版本 - 请联系示例工作室购买正式版</a></body></html>";
             case "www.toobiao.com":
                 return Page(Found(query, "kw", "page", encoding), n =>
-                    string.Format("<li class=\"catlist_li\"><a href=\"http://www.toobiao.com/zhaobiao/show-{0}.html\">{1}</a> <i>{2:yyyy-MM-dd} 09:00</i></li>\n", n.Key, n.Value.Value, n.Value.Key));
+                    string.Format("<li class=\"catlist_li\"><a href=\"http://www.toobiao.com/zhaobiao/show-{0}.html\">{1}</a> <i>{2:yyyy-MM-dd} 09:00</i></li>\n", n.Number, n.Title, n.Date));
             case "www.chinabidding.com.cn":
                 return Page(Found(query, "keywords", "page", encoding), n =>
-                    string.Format("<tr  height=\"23\" class=\"listrow\"><td><a href=\"/zbgg/{0}.html\">{1}</a></td><td>{2:yyyy-MM-dd}</td></tr>\n", n.Key, n.Value.Value, n.Value.Key));
+                    string.Format("<tr  height=\"23\" class=\"listrow\"><td><a href=\"/zbgg/{0}.html\">{1}</a></td><td>{2:yyyy-MM-dd}</td></tr>\n", n.Number, n.Title, n.Date));
             case "www.jszhaobiao.com":
                 // The keyword comes as GBK percent-escapes; the page is read in the system code page.
                 encoding = Encoding.Default;
                 return Page(Found(query, "keyword", "page", Encoding.GetEncoding("GBK")), n =>
-                    string.Format("<tr> <td class=\"textleft\"><a href=\"/zhaobiao/{0}.html\">{1}</a></td><td>{2:yyyy-MM-dd}</td></tr>\n", n.Key, n.Value.Value, n.Value.Key));
+                    string.Format("<tr> <td class=\"textleft\"><a href=\"/zhaobiao/{0}.html\">{1}</a></td><td>{2:yyyy-MM-dd}</td></tr>\n", n.Number, n.Title, n.Date));
             case "www.bidhome.com.cn":
                 return Page(Found(query, "kw", "pg", encoding), n =>
-                    string.Format("<div class=\"Item\"><a href=\"Bid/{0}.html\">{1}</a> <span>{2}月{3}日</span></div>\n", n.Key, n.Value.Value, n.Value.Key.Month, n.Value.Key.Day));
+                    string.Format("<div class=\"Item\"><a href=\"Bid/{0}.html\">{1}</a> <span>{2}月{3}日</span></div>\n", n.Number, n.Title, n.Date.Month, n.Date.Day));
         }
         // Any other address is a listing page of every notice, each an anchor and its date.
-        return Page(notices.Select((n, i) => new KeyValuePair<int, KeyValuePair<DateTime, string>>(i + 1, n)), n =>
-            string.Format("<li><a href=\"/notice/{0}.html\">{1}</a> <span>{2:yyyy-MM-dd}</span></li>\n", n.Key, n.Value.Value, n.Value.Key));
+        return Page(notices, n =>
+            string.Format("<li><a href=\"/notice/{0}.html\">{1}</a> <span>{2:yyyy-MM-dd}</span></li>\n", n.Number, n.Title, n.Date));
     }
 
     static string Param(string query, string name, Encoding encoding)
@@ -111,19 +118,18 @@ class WebStandIn
         return "";
     }
 
-    // The page of notices whose titles hold any word of the keyword, numbered by their line.
-    static IEnumerable<KeyValuePair<int, KeyValuePair<DateTime, string>>> Found(string query, string keyName, string pageName, Encoding encoding)
+    // The page of notices whose titles hold any word of the keyword.
+    static IEnumerable<Notice> Found(string query, string keyName, string pageName, Encoding encoding)
     {
         string[] words = Param(query, keyName, encoding).Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
         int page;
         if (!int.TryParse(Param(query, pageName, encoding), out page) || page < 1)
             page = 1;
-        return notices.Select((n, i) => new KeyValuePair<int, KeyValuePair<DateTime, string>>(i + 1, n))
-            .Where(n => words.Any(w => n.Value.Value.Contains(w)))
+        return notices.Where(n => words.Any(w => n.Title.Contains(w)))
             .Skip((page - 1) * PageSize).Take(PageSize);
     }
 
-    static string Page(IEnumerable<KeyValuePair<int, KeyValuePair<DateTime, string>>> found, Func<KeyValuePair<int, KeyValuePair<DateTime, string>>, string> format)
+    static string Page(IEnumerable<Notice> found, Func<Notice, string> format)
     {
         var html = new StringBuilder("<html><head><meta http-equiv=\"Content-Type\" content=\"text/html; charset=utf-8\"></head><body>\n");
         foreach (var n in found)
