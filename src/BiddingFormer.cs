@@ -2284,6 +2284,8 @@ namespace dBidding
                     iDateTime = FilteringForm.iDateTimeProp;
 
                     ResetBiddingListView();
+                    lvwColumnSorter = new ListViewColumnSorter();
+                    dBiddingListView.ListViewItemSorter = lvwColumnSorter;
 
                     Int64 itemSubCount = 0;
                     lock (this)

@@ -82,16 +82,23 @@ namespace dBidding.Tests
                 DateTime now = DateTime.Now;
                 form.listBiddingItemEx = new List<BiddingFormer.BiddingItem>
                 {
-                    Item("医疗设备", now), Item("医疗废物", now.AddYears(-1)), Item("道路工程", now)
+                    Item("医疗设备", now), Item("医疗废物", now.AddYears(-1)), Item("道路工程", now), Item("医疗器械", now)
                 };
+                var list = Private.Get<ListView>(form, "dBiddingListView");
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                var sorter = new ListViewColumnSorter();
+                Private.Set(form, "lvwColumnSorter", sorter);
+                list.ListViewItemSorter = sorter;
+                Private.Set(form, "bStopTracking", true);
+                Private.Call(form, "BiddingListView_ColumnClick", list, new ColumnClickEventArgs(2)); // sorted by 日期时间, as after 停止
                 Modal.Run(() => Private.Call(form, "buttonFilteringOption_Click", form, EventArgs.Empty), dialog =>
                 {
                     Private.Get<TextBox>(dialog, "textFilteringBox").Text = "医疗";
                     Private.Get<RadioButton>(dialog, "radioYearButton").Checked = true;
                     Private.Get<Button>(dialog, "buttonOK").PerformClick();
                 });
-                var list = Private.Get<ListView>(form, "dBiddingListView");
-                Assert.Equal("医疗设备", Assert.Single(list.Items.Cast<ListViewItem>()).SubItems[1].Text);
+                Assert.Equal("医疗设备,医疗器械", string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text)));
+                Assert.Equal("招标信息(共2条)", list.Columns[1].Text);
                 Assert.Equal(1, Private.Get<int>(form, "iDateTime"));
             }
         }
