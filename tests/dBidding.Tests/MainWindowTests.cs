@@ -18,6 +18,17 @@ namespace dBidding.Tests
             return new BiddingFormer.BiddingItem { url = "http://site.example/" + txt, txt = txt, dt = dt };
         }
 
+        /// <summary>The main window's list with a fresh sorter, as Start leaves it.</summary>
+        static ListView SortableList(BiddingFormer form)
+        {
+            var list = Private.Get<ListView>(form, "dBiddingListView");
+            Assert.NotEqual(IntPtr.Zero, list.Handle); // Mono's ListView sorts only once it has a window
+            var sorter = new ListViewColumnSorter();
+            Private.Set(form, "lvwColumnSorter", sorter);
+            list.ListViewItemSorter = sorter;
+            return list;
+        }
+
         [Fact]
         public void OnlineCheckPutsTheReplysLinkInTheFooterAndKeepsOnlyHttpAddresses()
         {
@@ -54,11 +65,7 @@ namespace dBidding.Tests
         {
             using (var form = new BiddingFormer())
             {
-                var list = Private.Get<ListView>(form, "dBiddingListView");
-                Assert.NotEqual(IntPtr.Zero, list.Handle); // Mono's ListView sorts only once it has a window
-                var sorter = new ListViewColumnSorter();
-                Private.Set(form, "lvwColumnSorter", sorter);
-                list.ListViewItemSorter = sorter;
+                ListView list = SortableList(form);
                 foreach (string date in new[] { "2026-02-01", "2025-12-31", "2026-11-30" })
                     list.Items.Add(new ListViewItem(new[] { "", "t" + date, date + " 00:00:00", "点击查看>>" }));
                 Func<string> order = () => string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.SubItems[2].Text.Substring(0, 10)));
@@ -84,12 +91,7 @@ namespace dBidding.Tests
                 {
                     Item("医疗设备", now), Item("医疗废物", now.AddYears(-1)), Item("道路工程", now), Item("医疗器械", now)
                 };
-                var list = Private.Get<ListView>(form, "dBiddingListView");
-                Assert.NotEqual(IntPtr.Zero, list.Handle);
-                var sorter = new ListViewColumnSorter();
-                Private.Set(form, "lvwColumnSorter", sorter);
-                list.ListViewItemSorter = sorter;
-                Private.Set(form, "bStopTracking", true);
+                ListView list = SortableList(form);
                 Private.Call(form, "BiddingListView_ColumnClick", list, new ColumnClickEventArgs(2)); // sorted by 日期时间, as after 停止
                 Modal.Run(() => Private.Call(form, "buttonFilteringOption_Click", form, EventArgs.Empty), dialog =>
                 {
