@@ -86,6 +86,7 @@ namespace dBidding
                 System.IO.Stream streamWeb = webclient.OpenRead(httpURL);
                 System.IO.StreamReader streamReaderWeb = new System.IO.StreamReader(streamWeb, encoding);
                 s = streamReaderWeb.ReadToEnd();
+                streamReaderWeb.Close();
 
                 // Once lone \r and \n are gone, the "\r\n" and "\n\r" replacements cannot find
                 // anything.
@@ -128,13 +129,13 @@ namespace dBidding
 
             if (urlLoadingString != "")
             {
-                // Each new browser is placed 2000 pixels below the previous one;
-                // ScrollWebBrowserHeight repacks them to their real content heights once all
-                // searches finish.
+                // Each new browser is placed 2000 pixels below the previous one, offset by the
+                // panel's scroll; ScrollWebBrowserHeight repacks them to their real content
+                // heights once all searches finish.
                 WebBrowser Webbrowser = new WebBrowser();
 
                 iPos += 2000;
-                Webbrowser.Location = new Point(BrowserContainerPanel.Left + 5, iPos);
+                Webbrowser.Location = new Point(BrowserContainerPanel.Left + 5, iPos + BrowserContainerPanel.AutoScrollPosition.Y);
                 Webbrowser.Visible = true;
                 Webbrowser.Size = new Size(BrowserContainerPanel.Width - 10, 2000);
 
@@ -162,8 +163,9 @@ namespace dBidding
                 urlLoadingString = "";
             }
 
-            // Cleared on every tick, even when nothing was loaded.
-            bLoadingWebBrowser = false;
+            // Cleared only while no URL is pending, so a URL handed over after the check above
+            // waits for the next tick instead of being overwritten.
+            if (urlLoadingString == "") bLoadingWebBrowser = false;
 
             // Once all four threads have cleared their flags, the panel is relaid out once and the
             // timer stops, so later results are never loaded.
@@ -184,12 +186,12 @@ namespace dBidding
 
         /// <summary>
         /// Queries Baidu and hands each qualifying result link to the UI thread. The keyword is
-        /// placed into the query unencoded.
+        /// percent-encoded as UTF-8 into the query.
         /// </summary>
         public void dTrackingBaidu()
         {
             bTrackingBaidu = true;
-            string StringURL = string.Format("http://www.baidu.com/s?ie=utf-8&wd={0}", this.txtString);
+            string StringURL = string.Format("http://www.baidu.com/s?ie=utf-8&wd={0}", Uri.EscapeDataString(this.txtString));
 
             string s = GetHTML(StringURL);
 
@@ -275,7 +277,7 @@ namespace dBidding
         public void dTrackingSogou()
         {
             bTrackingSogou = true;
-            string StringURL = string.Format("http://www.sogou.com/web?&ie=utf8&query={0}", this.txtString);
+            string StringURL = string.Format("http://www.sogou.com/web?&ie=utf8&query={0}", Uri.EscapeDataString(this.txtString));
 
             string s = GetHTML(StringURL);
 
@@ -352,7 +354,7 @@ namespace dBidding
         public void dTrackingSo()
         {
             bTrackingSo = true;
-            string StringURL = string.Format("http://www.so.com/s?ie=utf-8&q={0}", this.txtString);
+            string StringURL = string.Format("http://www.so.com/s?ie=utf-8&q={0}", Uri.EscapeDataString(this.txtString));
 
             string s = GetHTML(StringURL);
 
@@ -430,7 +432,7 @@ namespace dBidding
         public void dTrackingBing()
         {
             bTrackingBing = true;
-            string StringURL = string.Format("http://cn.bing.com/search?q={0}", this.txtString);
+            string StringURL = string.Format("http://cn.bing.com/search?q={0}", Uri.EscapeDataString(this.txtString));
 
             string s = GetHTML(StringURL);
 
@@ -577,15 +579,16 @@ namespace dBidding
 
             try
             {
-                // Any browser whose Document or Body is still null throws, and that ends the
-                // layout pass for every browser after it.
+                // A browser whose Document or Body is still null keeps its height, and the browsers
+                // after it are packed below it.
                 foreach (Control cl in this.BrowserContainerPanel.Controls)
                 {
                     WebBrowser browser = (WebBrowser)cl;
                     browser.Location = new Point(BrowserContainerPanel.Left + 5, iPos);
 
-                    browser.Size = new Size(BrowserContainerPanel.Width - 10, browser.Document.Body.ScrollRectangle.Height + 50);
-                    iPos += browser.Document.Body.ScrollRectangle.Height + 50;
+                    int iHeight = (browser.Document == null || browser.Document.Body == null) ? browser.Height : browser.Document.Body.ScrollRectangle.Height + 50;
+                    browser.Size = new Size(BrowserContainerPanel.Width - 10, iHeight);
+                    iPos += iHeight;
                 }
             }
             catch (Exception ex)

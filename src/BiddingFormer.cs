@@ -265,6 +265,7 @@ namespace dBidding
                 Stream stConfigInfo = wcConfigInfo.OpenRead(uriConfigInfo);
                 StreamReader srConfigInfo = new StreamReader(stConfigInfo, encode);//指定编码方式和源网页相同
                 String strConfigInfo = srConfigInfo.ReadToEnd();
+                srConfigInfo.Close();
                 // The result must be greater than 0, so the marker text found at position 0 does
                 // not trigger trial mode.
                 if(strConfigInfo.IndexOf("未注册版本")>0)
@@ -370,18 +371,18 @@ namespace dBidding
 
         #region dBidding
         /// <summary>
-        /// Called from many worker threads at once. The lock only guards the list shared with the
-        /// UI timer.
+        /// Called from many worker threads at once. The lock guards the de-duplication text and the
+        /// list shared with the UI timer.
         /// </summary>
         public void AddBiddingItem(BiddingItem item)
         {
-            if(norepeat.IndexOf(item.txt)<0)
+            lock(this)
             {
-                // Appending the whole title makes later substring checks match against any earlier
-                // title.
-                norepeat += item.txt;
-                lock(this)
+                if(norepeat.IndexOf(item.txt)<0)
                 {
+                    // Appending the whole title makes later substring checks match against any
+                    // earlier title.
+                    norepeat += item.txt;
                     listBiddingItem.Add(item);
                 }
             }
@@ -423,6 +424,7 @@ namespace dBidding
                     Stream stCurrent = wcCurrent.OpenRead(uriCurrent);
                     StreamReader strCurrent = new StreamReader(stCurrent, encoding);
                     String strCurrentWeb = strCurrent.ReadToEnd();
+                    strCurrent.Close();
                     // Line breaks are removed so that '.' in the site patterns (which are compiled
                     // without Singleline) can span what were separate lines.
                     strCurrentWeb = strCurrentWeb.Replace("\r", "");
@@ -587,6 +589,7 @@ namespace dBidding
                     Stream stCustomized = wcCustomized.OpenRead(uriCustomized);
                     StreamReader srCustomized = new StreamReader(stCustomized, encodeUTF8);//指定编码方式和源网页相同
                     String strCustomized = srCustomized.ReadToEnd();
+                    srCustomized.Close();
                     strCustomized = strCustomized.Replace("\r", "").Replace("\n", "").Replace("\r\n", "").Replace("\n\r","");
 
                     // The second condition requires "charset" at a position above 0. A page with
@@ -602,6 +605,7 @@ namespace dBidding
                         stCustomized = wcCustomized.OpenRead(uriCustomized);
                         srCustomized = new StreamReader(stCustomized, encodeUTF8);//指定编码方式和源网页相同
                         strCustomized = srCustomized.ReadToEnd();
+                        srCustomized.Close();
                         // Only the refetched page is lower-cased, so tag patterns and keyword
                         // tests then see lower-case text.
                         strCustomized = strCustomized.Replace("\r", "").Replace("\n", "").Replace("\r\n", "").Replace("\n\r", "").ToLower();
@@ -658,8 +662,9 @@ namespace dBidding
                             }
                             Regex regexTime = new Regex(@"2\d{3}-\d{2}-\d{2}|2\d{3}年\d{2}月\d{2}日|\d{2}年\d{2}月\d{2}日|\d{2}-\d{2}-\d{2}|d{2}月\d{2}日");
                             MatchCollection macthesTime = regexTime.Matches(itemString);
-                            // An item is added only when exactly one date appears in the fragment.
-                            if (macthesTime.Count == 1)
+                            // An item is added only when the fragment holds exactly one anchor and
+                            // exactly one date.
+                            if (macthesLink.Count == 1 && macthesTime.Count == 1)
                             {
                                 String itemTime = macthesTime[0].Value.Trim();
                                 itemTxt.dt = DateTime.Parse(itemTime);
@@ -1102,7 +1107,7 @@ namespace dBidding
                 // sets the year.
                 String[] patternTime = { @"\d{1,2}月\d{1,2}日", @"20\d{2}-\d{1,2}-\d{1,2}", @"20\d{2}-\d{1,2}-\d{1,2}" };
                 String[] FormatRemote ={
-                                               @"http://www.caigou.com.cn/Zfcg/search.asp?page={0}&k={1}",
+                                               @"http://www.caigou.com.cn/Zfcg/search.asp?page={1}&k={0}",
                                                @"http://www.dtzbw.com.yunliyun.com:8088/search/default.php?l=zb&k={0}&lb=0&www=www.dtzbw.com&kb=zb&dq=&rq=365&lx=1&imageField.x=30&imageField.y=13&page={1}.html",
                                                @"http://www.china-bidding.com/search.php?keyword={0}&p={1}"
                                        };

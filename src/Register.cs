@@ -91,11 +91,10 @@ namespace dBidding
         {
             this.urlTrackingZ = new List<string>();
 
-            // i is incremented both here and in the body, so only pages 1, 3, 5, 7 and 9 are
-            // added: five URLs.
+            // Adds pages 1 to 10.
             for (int i = 0; i < 10; i++)
             {
-                this.urlTrackingZ.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", ++i));
+                this.urlTrackingZ.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", i + 1));
 
             }
 
@@ -109,14 +108,13 @@ namespace dBidding
         {
             this.urlTrackingI = new List<string>();
 
-            // i advances three times in the body and once in the header. The first pattern gets
-            // pages 1, 5 and 9, the second 2, 6 and 10, and the third 3, 7 and 11: nine URLs
-            // before the six fixed ones.
+            // Each of the three patterns gets pages 1 to 5: fifteen URLs before the six fixed
+            // ones.
             for (int i = 0; i < 5; i++)
             {
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",++i));
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",++i));
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", ++i));
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",i + 1));
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",i + 1));
+                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", i + 1));
             }
 
             this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=3");

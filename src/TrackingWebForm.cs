@@ -348,17 +348,17 @@ namespace dBidding
                 urlTrackingList.Add("http://sxcgzx.shaanxi.gov.cn/zbAll_view.jsp");
 
                 for(int i=0;i<5;i++){
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shaanxi.gov.cn/zbAll_view.jsp?pages={0}",++i));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shaanxi.gov.cn/zbAll_view.jsp?pages={0}",i + 1));
 
                 }
 
                 for (int i = 0; i < 5; i++)
                 {
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=100&page={0}",++i));
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=104&page={0}",++i));
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=105&page={0}", ++i));
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=116&page={0}", ++i));
-                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=131&page={0}", ++i));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=100&page={0}",i + 1));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=104&page={0}",i + 1));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=105&page={0}", i + 1));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=116&page={0}", i + 1));
+                    urlTrackingList.Add(string.Format("http://www.ccgp-shanxi.gov.cn/view.php?app=&type=&nav=131&page={0}", i + 1));
                 }
 
                 urlTrackingList.Add("http://www.tyztb.gov.cn/list.asp?id=3");
@@ -444,9 +444,9 @@ namespace dBidding
 
                 for (int i = 0; i < 5; i++)
                 {
-                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",++i));
-                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",++i));
-                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", ++i));
+                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",i + 1));
+                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",i + 1));
+                    urlTrackingList.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", i + 1));
                 }
 
                 urlTrackingList.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=3");
@@ -469,13 +469,13 @@ namespace dBidding
 
                 for (int i = 0; i < 10; i++)
                 {
-                    urlTrackingList.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5",++i));
+                    urlTrackingList.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5",i + 1));
                     
                 }
 
                 for (int i = 0; i < 10; i++)
                 {
-                    urlTrackingList.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5",++i));
+                    urlTrackingList.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5",i + 1));
                     
                 }
           
@@ -504,8 +504,9 @@ namespace dBidding
                     WebBrowser Browser = new WebBrowser();
 
                     // The container is docked Fill, so its Left is 0 in practice. Each pane spans
-                    // the panel's width and sits directly below the previous one.
-                    Browser.Location = new Point(TrackingContainerPanel.Left, iPos);
+                    // the panel's width and sits directly below the previous one. Location is
+                    // relative to the scrolled view, so the scroll offset is added to iPos.
+                    Browser.Location = new Point(TrackingContainerPanel.Left, iPos + TrackingContainerPanel.AutoScrollPosition.Y);
                     Browser.Visible = true;
                     // Fixed height of 1500, matching the iPos step below. Change both together or
                     // panes will overlap or leave gaps. Inner scroll bars are turned off further
@@ -578,9 +579,10 @@ namespace dBidding
         private void Browser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
             WebBrowser Browser = (WebBrowser)sender;
-            // Assumes Document is non-null and that its DOM is an MSHTML IHTMLDocument2. Both hold
-            // for the HTML pages this control renders. The cast is unchecked.
-            IHTMLDocument2 doc = (IHTMLDocument2)Browser.Document.DomDocument;
+            // A download or other non-HTML content has no MSHTML IHTMLDocument2, and is left as it
+            // is.
+            IHTMLDocument2 doc = Browser.Document == null ? null : Browser.Document.DomDocument as IHTMLDocument2;
+            if (doc == null) return;
 
             // The definitions run in the page's own window scope, so they shadow the built-in
             // functions only for this document. A new navigation brings a fresh window, which is
@@ -598,7 +600,8 @@ namespace dBidding
         private void Browser_Navigated(object sender, WebBrowserNavigatedEventArgs e) {
 
             WebBrowser Browser = (WebBrowser)sender;
-            IHTMLDocument2 doc = (IHTMLDocument2)Browser.Document.DomDocument;
+            IHTMLDocument2 doc = Browser.Document == null ? null : Browser.Document.DomDocument as IHTMLDocument2;
+            if (doc == null) return;
 
             doc.parentWindow.execScript(@"function confirm(str){return true;} ", "javascript");
 

@@ -22,10 +22,10 @@ namespace dBidding
             urlTrackingD.Add(@"http://www.tyztb.gov.cn/list.asp?id=7");
 
             for (int i = 1; i < 5; i++)
-                urlTrackingD.Add(string.Format(@"http://www.cqzb.gov.cn/class-5-1(0).aspx", i));
+                urlTrackingD.Add(string.Format(@"http://www.cqzb.gov.cn/class-5-1{0}.aspx", i));
 
             for (int i = 1; i < 5; i++)
-                urlTrackingD.Add(string.Format(@"http://www.cqzb.gov.cn/class-5-45(0).aspx", i));
+                urlTrackingD.Add(string.Format(@"http://www.cqzb.gov.cn/class-5-45{0}.aspx", i));
 
             urlTrackingD.Add(@"http://www.spgbid.com/homeAction/getTypeNewsAction.action?cid=6");
             urlTrackingD.Add(@"http://www.dyztb.com/type.asp?typeID=45");

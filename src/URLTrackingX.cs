@@ -15,7 +15,7 @@ namespace dBidding
             urlTrackingX = new List<string>();
 
             for (int page = 0; page < 10; page++)
-                urlTrackingX.Add(string.Format(@"http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", ++page));
+                urlTrackingX.Add(string.Format(@"http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", page + 1));
         }
     }
 }

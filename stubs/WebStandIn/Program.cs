@@ -65,8 +65,7 @@ class WebStandIn
                 Encoding encoding;
                 string body = Answer(uri, out encoding);
                 byte[] content = encoding.GetBytes(body);
-                // No Content-Length: the program never closes its answers, and Mono frees the
-                // connection only at the end of a body that has no length (ended by the close).
+                // No Content-Length: the body ends with the close.
                 byte[] head = Encoding.ASCII.GetBytes(string.Format(
                     "HTTP/1.0 200 OK\r\nContent-Type: text/html; charset={0}\r\nConnection: close\r\n\r\n",
                     encoding.WebName));

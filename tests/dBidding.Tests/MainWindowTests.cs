@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -173,10 +174,42 @@ namespace dBidding.Tests
         {
             using (var form = new BiddingFormer())
             {
-                List<Form> shown = Modal.Run(() => Private.Call(form, "buttonMoreInformation_Click", form, EventArgs.Empty));
+                int gap = 0;
+                Exception navigated = null;
+                List<Form> shown = Modal.Run(() => Private.Call(form, "buttonMoreInformation_Click", form, EventArgs.Empty), window =>
+                {
+                    // The reader scrolls down before the next pane comes.
+                    var panel = Private.Get<Panel>(window, "TrackingContainerPanel");
+                    Private.Call(window, "updateTimer_Tick", window, EventArgs.Empty);
+                    panel.AutoScrollPosition = new Point(0, 1000);
+                    Private.Call(window, "updateTimer_Tick", window, EventArgs.Empty);
+                    gap = panel.Controls[panel.Controls.Count - 1].Top - panel.Controls[panel.Controls.Count - 2].Top;
+                    try
+                    {
+                        Private.Call(window, "Browser_Navigated", new WebBrowser(), null); // a download: no HTML document
+                    }
+                    catch (Exception e)
+                    {
+                        navigated = e;
+                    }
+                });
                 var tracker = Assert.IsType<TrackingWebForm>(Assert.Single(shown));
                 Assert.Equal("招标实时跟踪器", tracker.Text);
-                Assert.NotEmpty(Private.Get<Panel>(tracker, "TrackingContainerPanel").Controls);
+                Assert.Equal(1500, gap);
+                Assert.Null(navigated);
+            }
+        }
+
+        [Fact]
+        public void DetailsWindowPacksEveryPaneEvenBeforeItsPageHasLoaded()
+        {
+            using (var details = new BiddingBrowser())
+            {
+                var panel = Private.Get<Panel>(details, "BrowserContainerPanel");
+                panel.Controls.Add(new WebBrowser());
+                Private.Call(details, "ScrollWebBrowserHeight");
+                Control first = panel.Controls[0];
+                Assert.Equal(new[] { 5, 5 + first.Height }, panel.Controls.Cast<Control>().Select(c => c.Top));
             }
         }
 

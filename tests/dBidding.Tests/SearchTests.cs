@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Net;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -76,6 +79,7 @@ namespace dBidding.Tests
             using (var server = new PageServer("<html><head><meta charset=\"utf-8\"></head><body><ul>\n"
                 + "<li><a href=\"/notice/1.html\">广州设备采购</a> <span>2026-05-06</span></li>\n"
                 + "<li><a href=\"/notice/2.html\">道路工程</a> <span>2026-05-07</span></li>\n"
+                + "<li><a name=\"n3\">设备维修</a> <span>2026-05-08</span></li>\n" // no address: skipped, the page goes on
                 + "</ul></body></html>", Encoding.UTF8))
             {
                 string host = server.Url.Substring("http://".Length);
@@ -84,6 +88,41 @@ namespace dBidding.Tests
                 Assert.Equal("***设备采购", item.txt);
                 Assert.Equal("http://" + host + "notice/1.html", item.url);
                 Assert.Equal(new DateTime(2026, 5, 6), item.dt);
+            }
+        }
+
+        [Fact]
+        public void WorkersScanEveryListingPageOfTheirTrackersAndPageTheirSearchSites()
+        {
+            IWebProxy proxy = WebRequest.DefaultWebProxy;
+            Register.bTry = true;
+            try
+            {
+                using (BiddingFormer form = Searching("医疗"))
+                using (var web = new PageServer("<html></html>", Encoding.UTF8))
+                {
+                    WebRequest.DefaultWebProxy = new WebProxy(web.Url);
+                    Private.Call(form, "BiddingFormer_Load", form, EventArgs.Empty);
+                    Private.Set(form, "bStopTracking", true); // front pages only
+                    foreach (char worker in "CDIXZ")
+                        Private.Call(form, "dTracking" + worker);
+                    Func<string, int> pages = host => { lock (web.Requests) return web.Requests.Select(r => r.Split(' ')[1]).Where(u => u.Contains(host)).Distinct().Count(); };
+                    Assert.Equal(new[] { 5, 25, 8, 15, 10 }, new[] { "ccgp-shaanxi", "ccgp-shanxi", "cqzb", "zhgpo", "xaczj" }.Select(pages));
+
+                    Private.Set(form, "bStopTracking", false);
+                    var paging = new Thread(() => Private.Call(form, "dTrackingL"));
+                    paging.Start();
+                    for (int i = 0; i < 100 && pages("caigou.com.cn/Zfcg") == 0; i++)
+                        Thread.Sleep(100);
+                    Private.Set(form, "bStopTracking", true);
+                    paging.Join();
+                    lock (web.Requests)
+                        Assert.Contains(web.Requests, r => r.StartsWith("GET http://www.caigou.com.cn/Zfcg/search.asp?page=1&k=%E5%8C%BB%E7%96%97 "));
+                }
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = proxy;
             }
         }
 
