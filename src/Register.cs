@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Net;  //Dns, IPAddress相关服务
 using System.Net.NetworkInformation;
@@ -80,49 +79,6 @@ namespace dBidding
             // Nothing is saved, so a later Load still sees "Not Register".
             bRegister = true;
             bTry = true;
-        }
-    }
-
-    class URLTrackingZ
-    {
-        public List<string> urlTrackingZ;
-
-        public URLTrackingZ()
-        {
-            this.urlTrackingZ = new List<string>();
-
-            // Adds pages 1 to 10.
-            for (int i = 0; i < 10; i++)
-            {
-                this.urlTrackingZ.Add(string.Format("http://www.xaczj.gov.cn/xaczj/werji.jsp.jsp?a10t=934&a10p={0}&a10c=14&urltype=tree.TreeTempUrl&wbtreeid=5", i + 1));
-
-            }
-
-        }
-    }
-
-    class URLTrackingI
-    {
-        public List<string> urlTrackingI;
-        public URLTrackingI()
-        {
-            this.urlTrackingI = new List<string>();
-
-            // Each of the three patterns gets pages 1 to 5: fifteen URLs before the six fixed
-            // ones.
-            for (int i = 0; i < 5; i++)
-            {
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/2/34/index{0}.fhtml",i + 1));
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/8/34/index{0}.fhtml",i + 1));
-                this.urlTrackingI.Add(string.Format("http://www.zhgpo.gov.cn/views/getNotice/9/34/index{0}.fhtml", i + 1));
-            }
-
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=3");
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=60");
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=4");
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=63");
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=61");
-            this.urlTrackingI.Add("http://cgzx.jiangmen.gov.cn/cggg.asp?ClassID=49");
         }
     }
 
