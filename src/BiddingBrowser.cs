@@ -197,17 +197,17 @@ namespace dBidding
 
             try
             {
-                Regex regUIMG = new Regex("(?<url>(http://www.baidu.com/link\\?url=.+?))\".+?>(?<txt>(?:(?!</?a\\b).)*)</a>");
-                MatchCollection mUIMG = regUIMG.Matches(s);
-                foreach (Match m in mUIMG)
+                Regex regexLink = new Regex("(?<url>(http://www.baidu.com/link\\?url=.+?))\".+?>(?<txt>(?:(?!</?a\\b).)*)</a>");
+                MatchCollection matchesLink = regexLink.Matches(s);
+                foreach (Match m in matchesLink)
                 {
-                    string _str = m.Groups["url"].Value.Trim();
+                    string _url = m.Groups["url"].Value.Trim();
                     string _text = RemoveAllHtmlTag(m.Groups["txt"].Value.Trim());
                     Debug.WriteLine(m.Value);
-                    Debug.WriteLine(_str);
+                    Debug.WriteLine(_url);
                     Debug.WriteLine(_text);
 
-                    bool no_baocun = false;
+                    bool bRelated = false;
                     int i = 0;
                     int iCount = 0;
 
@@ -215,7 +215,7 @@ namespace dBidding
                     // position, appear anywhere in its text. With a 6-character keyword at least 4
                     // are needed, and with a 1-character keyword 1 is needed. A repeated keyword
                     // character counts each time it occurs.
-                    if (_str.IndexOf("http://") >= 0)
+                    if (_url.IndexOf("http://") >= 0)
                     {
                         while (i < txtString.Length)
                         {
@@ -224,7 +224,7 @@ namespace dBidding
                                 iCount++;
                                 if (iCount > txtString.Length / 2)
                                 {
-                                    no_baocun = true;
+                                    bRelated = true;
                                     Debug.WriteLine(iCount);
                                     Debug.WriteLine(txtString.Length / 2);
                                     Debug.WriteLine(_text);
@@ -241,14 +241,14 @@ namespace dBidding
                     // overwritten.
                     lock (this)
                     {
-                        if (no_baocun == true)
+                        if (bRelated == true)
                         {
                             // This is a substring test against all URLs joined together, so a URL
                             // contained inside an earlier one is also skipped.
-                            if (urlNoRepeatString.IndexOf(_str) < 0)
+                            if (urlNoRepeatString.IndexOf(_url) < 0)
                             {
-                                urlLoadingString = _str;
-                                this.urlNoRepeatString += _str;
+                                urlLoadingString = _url;
+                                this.urlNoRepeatString += _url;
                                 bLoadingWebBrowser = true;
 
                                 // Blocks until the timer tick has taken the URL; that tick is at
@@ -285,21 +285,21 @@ namespace dBidding
             {   
                 // The quote captured before the URL must also close it, and the URL stops at a
                 // double quote, whitespace or '>'. Singleline and IgnoreCase modes are on.
-                Regex regUIMG = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
-                MatchCollection mUIMG = regUIMG.Matches(s);
-                foreach (Match m in mUIMG)
+                Regex regexLink = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
+                MatchCollection matchesLink = regexLink.Matches(s);
+                foreach (Match m in matchesLink)
                 {
-                    string _str = m.Groups["url"].Value.Trim();
+                    string _url = m.Groups["url"].Value.Trim();
                     string _text = RemoveAllHtmlTag(m.Groups["txt"].Value.Trim());
                     Debug.WriteLine(m.Value);
-                    Debug.WriteLine(_str);
+                    Debug.WriteLine(_url);
                     Debug.WriteLine(_text);
 
-                    bool no_baocun = false;
+                    bool bRelated = false;
                     int i = 0;
                     int iCount = 0;
 
-                    if (_str.IndexOf("http://") >= 0)
+                    if (_url.IndexOf("http://") >= 0)
                     {
                         while (i < txtString.Length)
                         {
@@ -308,7 +308,7 @@ namespace dBidding
                                 iCount++;
                                 if (iCount > txtString.Length / 2)
                                 {
-                                    no_baocun = true;
+                                    bRelated = true;
                                     Debug.WriteLine(iCount);
                                     Debug.WriteLine(txtString.Length / 2);
                                     Debug.WriteLine(_text);
@@ -322,12 +322,12 @@ namespace dBidding
 
                     lock (this)
                     {
-                        if (no_baocun == true)
+                        if (bRelated == true)
                         {
-                            if (urlNoRepeatString.IndexOf(_str) < 0)
+                            if (urlNoRepeatString.IndexOf(_url) < 0)
                             {
-                                urlLoadingString = _str;
-                                urlNoRepeatString += _str;
+                                urlLoadingString = _url;
+                                urlNoRepeatString += _url;
                                 bLoadingWebBrowser = true;
 
                                 while (bLoadingWebBrowser == true)
@@ -360,21 +360,21 @@ namespace dBidding
 
             try
             {
-                Regex regUIMG = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
-                MatchCollection mUIMG = regUIMG.Matches(s);
-                foreach (Match m in mUIMG)
+                Regex regexLink = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
+                MatchCollection matchesLink = regexLink.Matches(s);
+                foreach (Match m in matchesLink)
                 {
-                    string _str = m.Groups["url"].Value.Trim();
+                    string _url = m.Groups["url"].Value.Trim();
                     string _text = RemoveAllHtmlTag(m.Groups["txt"].Value.Trim());
                     Debug.WriteLine(m.Value);
-                    Debug.WriteLine(_str);
+                    Debug.WriteLine(_url);
                     Debug.WriteLine(_text);
 
-                    bool no_baocun = false;
+                    bool bRelated = false;
                     int i = 0;
                     int iCount = 0;
 
-                    if (_str.IndexOf("http://") >= 0)
+                    if (_url.IndexOf("http://") >= 0)
                     {
                         while (i < txtString.Length)
                         {
@@ -383,7 +383,7 @@ namespace dBidding
                                 iCount++;
                                 if (iCount > txtString.Length / 2)
                                 {
-                                    no_baocun = true;
+                                    bRelated = true;
                                     Debug.WriteLine(iCount);
                                     Debug.WriteLine(txtString.Length / 2);
                                     Debug.WriteLine(_text);
@@ -397,12 +397,12 @@ namespace dBidding
 
                     lock (this)
                     {
-                        if (no_baocun == true)
+                        if (bRelated == true)
                         {
-                            if (urlNoRepeatString.IndexOf(_str) < 0)
+                            if (urlNoRepeatString.IndexOf(_url) < 0)
                             {
-                                urlLoadingString = _str;
-                                urlNoRepeatString += _str;
+                                urlLoadingString = _url;
+                                urlNoRepeatString += _url;
                                 bLoadingWebBrowser = true;
 
                                 while (bLoadingWebBrowser == true)
@@ -438,21 +438,21 @@ namespace dBidding
 
             try
             {
-                Regex regUIMG = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
-                MatchCollection mUIMG = regUIMG.Matches(s);
-                foreach (Match m in mUIMG)
+                Regex regexLink = new Regex("(?is)<a(?:(?!href=).)*href=(['\"]?)(?<url>[^\"\\s>]*)\\1[^>]*>(?<txt>(?:(?!</?a\\b).)*)</a>");
+                MatchCollection matchesLink = regexLink.Matches(s);
+                foreach (Match m in matchesLink)
                 {
-                    string _str = m.Groups["url"].Value.Trim();
+                    string _url = m.Groups["url"].Value.Trim();
                     string _text = RemoveAllHtmlTag(m.Groups["txt"].Value.Trim());
                     Debug.WriteLine(m.Value);
-                    Debug.WriteLine(_str);
+                    Debug.WriteLine(_url);
                     Debug.WriteLine(_text);
 
-                    bool no_baocun = false;
+                    bool bRelated = false;
                     int i = 0;
                     int iCount = 0;
 
-                    if (_str.IndexOf("http://") >= 0)
+                    if (_url.IndexOf("http://") >= 0)
                     {
                         while (i < txtString.Length)
                         {
@@ -461,7 +461,7 @@ namespace dBidding
                                 iCount++;
                                 if (iCount > txtString.Length / 2)
                                 {
-                                    no_baocun = true;
+                                    bRelated = true;
                                     Debug.WriteLine(iCount);
                                     Debug.WriteLine(txtString.Length / 2);
                                     Debug.WriteLine(_text);
@@ -475,12 +475,12 @@ namespace dBidding
 
                     lock (this)
                     {
-                        if (no_baocun == true)
+                        if (bRelated == true)
                         {
-                            if (urlNoRepeatString.IndexOf(_str) < 0)
+                            if (urlNoRepeatString.IndexOf(_url) < 0)
                             {
-                                urlLoadingString = _str;
-                                urlNoRepeatString += _str;
+                                urlLoadingString = _url;
+                                urlNoRepeatString += _url;
                                 bLoadingWebBrowser = true;
 
                                 while (bLoadingWebBrowser == true)
