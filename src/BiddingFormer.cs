@@ -422,9 +422,9 @@ namespace dBidding
                         "User-Agent",
                         "Microsoft Internet Explorer");
                     Stream stCurrent = wcCurrent.OpenRead(uriCurrent);
-                    StreamReader strCurrent = new StreamReader(stCurrent, encoding);
-                    String strCurrentWeb = strCurrent.ReadToEnd();
-                    strCurrent.Close();
+                    StreamReader srCurrent = new StreamReader(stCurrent, encoding);
+                    String strCurrentWeb = srCurrent.ReadToEnd();
+                    srCurrent.Close();
                     // Line breaks are removed so that '.' in the site patterns (which are compiled
                     // without Singleline) can span what were separate lines.
                     strCurrentWeb = strCurrentWeb.Replace("\r", "");
@@ -471,10 +471,10 @@ namespace dBidding
                             // Keeps only the text after the first '>' that remains after tag
                             // stripping. If '>' is at position 0 or absent, the whole title is
                             // kept.
-                            int iSpace = txtString.IndexOf((char)'>');
-                            if(iSpace>0)
+                            int iTagEnd = txtString.IndexOf((char)'>');
+                            if(iTagEnd>0)
                             {
-                                item.txt = txtString.Substring(iSpace + 1).Trim();
+                                item.txt = txtString.Substring(iTagEnd + 1).Trim();
                             }
                             else
                             {
@@ -1631,12 +1631,12 @@ namespace dBidding
         public string EncodeGBK(string strText)
         {
             byte[] byStr = System.Text.Encoding.GetEncoding("GBK").GetBytes(strText); //默认是System.Text.Encoding.Default.GetBytes(str)
-            StringBuilder strPath = new StringBuilder();
+            StringBuilder sbEncoded = new StringBuilder();
             foreach (Byte byStr1 in byStr)
             {
-                strPath.Append(String.Format("%{0:X}", byStr1));
+                sbEncoded.Append(String.Format("%{0:X}", byStr1));
             }
-            return strPath.ToString();
+            return sbEncoded.ToString();
         }
         #endregion
 
@@ -2016,11 +2016,11 @@ namespace dBidding
                                 }
                                 // Opening details stops the search.
                                 bStopTracking = true;
-                                BiddingBrowser TxtForm = new BiddingBrowser();
-                                TxtForm.urlString = currentLvwItem.Tag.ToString();
-                                TxtForm.txtString = currentLvwItem.SubItems[1].Text;
-                                TxtForm.keyword = dTrackingKeyword;
-                                TxtForm.Show();
+                                BiddingBrowser BrowserForm = new BiddingBrowser();
+                                BrowserForm.urlString = currentLvwItem.Tag.ToString();
+                                BrowserForm.txtString = currentLvwItem.SubItems[1].Text;
+                                BrowserForm.keyword = dTrackingKeyword;
+                                BrowserForm.Show();
                             }
                             Rectangle r = currentLvwItem.Bounds;
 
@@ -2033,10 +2033,10 @@ namespace dBidding
                                     MessageBox.Show("对不起，体验版不支持信息预览功能！\n请联系购买正式版：\nhttp://www.vendor.example/ - 示例工作室\n或直接致电13800000000，010-55500000\n申请正式版注册码。", "提示信息");
                                     return;
                                 }
-                                HoverPreviewForm TxtForm = new HoverPreviewForm();
-                                TxtForm.StringTXT = currentLvwItem.SubItems[1].Text;
-                                TxtForm.StringURL = currentLvwItem.Tag.ToString();
-                                TxtForm.ShowDialog();
+                                HoverPreviewForm PreviewForm = new HoverPreviewForm();
+                                PreviewForm.StringTXT = currentLvwItem.SubItems[1].Text;
+                                PreviewForm.StringURL = currentLvwItem.Tag.ToString();
+                                PreviewForm.ShowDialog();
                             }
                         }
                     }

@@ -40,7 +40,7 @@ namespace dBidding
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "预览";
-            this.Load += new System.EventHandler(this.BiddingHoverForm_Load);
+            this.Load += new System.EventHandler(this.HoverPreviewForm_Load);
             this.ResumeLayout(false);
         }
 

@@ -48,7 +48,7 @@ namespace dBidding
         /// StringURL and StringTXT must be set before the form is shown, because Load reads them
         /// only once.
         /// </summary>
-        void BiddingHoverForm_Load(object sender, EventArgs e)
+        void HoverPreviewForm_Load(object sender, EventArgs e)
         {
             this.Text = StringTXT + " - 预览";
             webBiddingHoverBrowser.Navigate(strURL);
