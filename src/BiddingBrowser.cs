@@ -554,13 +554,6 @@ namespace dBidding
             }
             
             this.webBiddingBrowser = null;
-            // Setting the loop variable to null affects only that local variable; the panel still
-            // holds the browsers.
-            foreach( Control cl in this.BrowserContainerPanel.Controls)
-            {
-                WebBrowser browser = (WebBrowser)cl;
-                browser = null;
-            }
 
             GC.Collect();
             this.Dispose(true);

@@ -406,10 +406,9 @@ namespace dBidding
             BiddingItem item = new BiddingItem();
             if (dTrackingKeyword.Trim() != "")
             {
-                String urlHistory = urlInput;
                 try
                 {
-                    Uri uriCurrent = new Uri(urlHistory);
+                    Uri uriCurrent = new Uri(urlInput);
                     WebClient wcCurrent = new WebClient();
                     wcCurrent.Encoding = encoding;
                     wcCurrent.Headers.Add(
@@ -471,7 +470,7 @@ namespace dBidding
                             // Keeps only the text after the first '>' that remains after tag
                             // stripping. If '>' is at position 0 or absent, the whole title is
                             // kept.
-                            int iTagEnd = txtString.IndexOf((char)'>');
+                            int iTagEnd = txtString.IndexOf('>');
                             if(iTagEnd>0)
                             {
                                 item.txt = txtString.Substring(iTagEnd + 1).Trim();
@@ -498,14 +497,12 @@ namespace dBidding
                             // Patterns without a year, such as "12月30日", parse into the current
                             // year.
                             item.dt = DateTime.Parse(dtString);
-                            DateTime dtToday = DateTime.Now;
-                            DateTime dtValue = item.dt;
                             // A date in the future is taken as last year's. For example, today is
                             // 2024-01-05, and "12月30日" parses to 2024-12-30, which is stored as
                             // 2023-12-30.
-                            if(dtToday<dtValue)
+                            if(DateTime.Now<item.dt)
                             {
-                                item.dt = dtValue.AddYears(-1);
+                                item.dt = item.dt.AddYears(-1);
                             }
                             AddBiddingItem(item);
                         }
@@ -563,17 +560,6 @@ namespace dBidding
         #region SetTrackingWeb(设定需要跟踪的网站)
         private void SetTrackingWeb(String uriInput)
         {
-            try
-            {
-                lock(this)
-                {
-                }
-            }
-            catch (Exception e)
-            {
-                Debug.WriteLine(e.Message);
-            }
-
             // An empty keyword skips the fetch entirely.
             if(dTrackingKeyword.Trim()!="")
             {
@@ -1958,7 +1944,7 @@ namespace dBidding
 
 
                     // 134 is the GDI character-set byte the designer uses for these fonts.
-                    buttonStop.Font = new Font("宋体", float.Parse("12"), FontStyle.Regular, GraphicsUnit.Point,
+                    buttonStop.Font = new Font("宋体", 12F, FontStyle.Regular, GraphicsUnit.Point,
                         ((byte)(134)));
                     buttonStop.Text = "停止";
                     iDateTime = 0;
@@ -1972,13 +1958,13 @@ namespace dBidding
                     if (style == FontStyle.Regular)
                     {
                         style = FontStyle.Bold;
-                        buttonStop.Font = new Font("宋体", float.Parse("12"), style, GraphicsUnit.Point,
+                        buttonStop.Font = new Font("宋体", 12F, style, GraphicsUnit.Point,
                         ((byte)(134)));
                     }
                     else
                     {
                         style = FontStyle.Regular;
-                        buttonStop.Font = new Font("宋体", float.Parse("12"), style, GraphicsUnit.Point,
+                        buttonStop.Font = new Font("宋体", 12F, style, GraphicsUnit.Point,
                         ((byte)(134)));
                     }
                 }
